@@ -185,7 +185,7 @@ public class statekSkrypt : MonoBehaviour {
 	void Update () {
 		// Rockets can be fired only while the sensor sees an enemy and at least one rocket is
 		// left.
-		if (czujnik.GetComponent<SensorController>().wrogJest) { laserTxt.color=Color.white; if (rakiety>0) rocketBtn.GetComponent<Button>().interactable=true; } 
+		if (czujnik.GetComponent<czujnikSkrypt>().wrogJest) { laserTxt.color=Color.white; if (rakiety>0) rocketBtn.GetComponent<Button>().interactable=true; } 
 		else { laserTxt.color=Color.grey; rocketBtn.GetComponent<Button>().interactable=false;} 
 	}
 	
@@ -258,20 +258,20 @@ public class statekSkrypt : MonoBehaviour {
 	// point.
 	if (collision.gameObject.tag=="Untagged" || collision.gameObject.tag.Length>2) { //kolizja z pasem , czyli Untagged
 	if (collision.gameObject.tag!="kite" && collision.gameObject.tag!="statekWrog1" && collision.gameObject.tag!="statekWrog2") { //nie ludz sie gdy przelatujesz koo latawca
-	ReduceLife(5); 
+	OdejmijZycie(5); 
 	GameObject wybuch=Instantiate(wybuchStat,contact.point,transform.rotation) as GameObject; 
-	wybuch.GetComponent<SelfDestruct>().Niszcz(2.5f); 
+	wybuch.GetComponent<samoZniszcz>().Niszcz(2.5f); 
 	} 
 	}
 	}
 	
-	public void Kill () {
+	public void Zabij () {
 	// The cameras are unparented first so they survive the Destroy below.
 	kamera.transform.parent=null; 
 	kameraKanon.transform.parent=null; 
 	statekpanel.SetActive(false); 
 	GameObject wybuch=Instantiate(wybuchStat,transform.position,transform.rotation) as GameObject; 
-	wybuch.GetComponent<SelfDestruct>().Niszcz(2.5f);
+	wybuch.GetComponent<samoZniszcz>().Niszcz(2.5f);
 	Destroy(this.gameObject); 
 	}
 	
@@ -292,17 +292,17 @@ public class statekSkrypt : MonoBehaviour {
 	}
 	
 	public void StrzelLaser () {
-	czujnik.GetComponent<SensorController>().StrzelWroga();
+	czujnik.GetComponent<czujnikSkrypt>().StrzelWroga();
 	// The energy bar is redrawn at once rather than on the next flight tick.
 	energiaPas.GetComponent<RectTransform>().sizeDelta=new Vector2(959f,ZapisGry.zapisGry.energy*6f); 
 	czujnik.GetComponent<AudioSource>().Play();
 	}
 	
-	public void ReduceLife (int ileOdejmij) {
+	public void OdejmijZycie (int ileOdejmij) {
 	// Resources are not clamped here and can drop below 0.
 	ZapisGry.zapisGry.resources-=ileOdejmij; 
 	GameObject wybuch=Instantiate(wybuchStat,transform.position,transform.rotation) as GameObject; 
-	wybuch.GetComponent<SelfDestruct>().Niszcz(2.5f); 
+	wybuch.GetComponent<samoZniszcz>().Niszcz(2.5f); 
 	if (laserBtn.activeSelf) laserBtn.GetComponent<AudioSource>().Play(); 
 	}
 
@@ -313,7 +313,7 @@ public class statekSkrypt : MonoBehaviour {
 	rocketBtnTxt.color=Color.black;
 	rakiety--; rocketBtnTxt.text="ROCKET\n"+rakiety.ToString(); 
 	GameObject rakietaL=Instantiate(rakieta,transform.position+new Vector3(3f,0f,0f),transform.rotation) as GameObject; 
-	rakietaL.GetComponent<rakietaSkrypt>().cel=czujnik.GetComponent<SensorController>().wrogObj.transform;
+	rakietaL.GetComponent<rakietaSkrypt>().cel=czujnik.GetComponent<czujnikSkrypt>().wrogObj.transform;
 	rakietaL.GetComponent<rakietaSkrypt>().Startuj(); 
 	StartCoroutine("LadujRakiete"); 
 	rocketBtn.GetComponent<AudioSource>().Play();	

@@ -18,16 +18,16 @@ public class wrogSkrypt : MonoBehaviour {
 	wybuchStat = Resources.Load("wybuchStat") as GameObject; 
 	dym=gameObject.GetComponent<ParticleSystem>();
 	graczStatek=GameObject.FindGameObjectWithTag("statek");
-	// A rival starts with 60 life. ReduceLife clamps it at 0 and destroys the ship there.
+	// A rival starts with 60 life. OdejmijZycie clamps it at 0 and destroys the ship there.
 	zycie=60;
 	StartCoroutine("Dym");
 	}
 	
-	public void ReduceLife (int ileOdejmij) {
+	public void OdejmijZycie (int ileOdejmij) {
 	zycie-=ileOdejmij; if (zycie<0) { zycie=0; }
 	if (zycie<=0) {  
 	GameObject wybuch=Instantiate(wybuchStat,transform.position,transform.rotation) as GameObject; 
-	wybuch.GetComponent<SelfDestruct>().Niszcz(2.5f); 
+	wybuch.GetComponent<samoZniszcz>().Niszcz(2.5f); 
 	Destroy(this.gameObject); }
 	}
 	
@@ -96,9 +96,9 @@ public class wrogSkrypt : MonoBehaviour {
 	if (collision.gameObject.tag=="Untagged" || collision.gameObject.tag.Length>2) { //kolizja z pasem , czyli Untagged
 	// This check also skips the player ship, so the rival loses no life in a collision with it.
 	if (collision.gameObject.tag!="kite" && collision.gameObject.tag!="statekWrog1" && collision.gameObject.tag!="statekWrog2" && collision.gameObject.tag!="statek") { //nie ludz sie gdy przelatujesz koo latawca
-	ReduceLife(5); 
+	OdejmijZycie(5); 
 	GameObject wybuch=Instantiate(wybuchStat,contact.point,transform.rotation) as GameObject; 
-	wybuch.GetComponent<SelfDestruct>().Niszcz(2.5f); 
+	wybuch.GetComponent<samoZniszcz>().Niszcz(2.5f); 
 	} 
 	}
 	}
