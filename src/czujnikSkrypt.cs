@@ -22,7 +22,7 @@ public class czujnikSkrypt : MonoBehaviour {
 	}
 
 	void OnTriggerStay (Collider other) {
-		if (other.gameObject.tag == "statekWrog1" || other.gameObject.tag == "statekWrog1") {
+		if (other.gameObject.tag == "statekWrog1" || other.gameObject.tag == "statekWrog2") {
 			wrogObj = other.gameObject;
 			wrogJest = true;
 		}

@@ -44,9 +44,9 @@ public class rakietaSkrypt : MonoBehaviour
 
     private void OnCollisionEnter(Collision collision)
     {
-        if(collision.gameObject.tag == ("statekWrog") || collision.gameObject.tag == ("statek"))
+        if(collision.gameObject.tag == ("statekWrog1") || collision.gameObject.tag == ("statekWrog2") || collision.gameObject.tag == ("statek"))
         {
-            if (collision.gameObject.tag == ("statekWrog"))
+            if (collision.gameObject.tag == ("statekWrog1") || collision.gameObject.tag == ("statekWrog2"))
             {
                 collision.gameObject.GetComponent<wrogSkrypt>().OdejmijZycie(10);
             }
