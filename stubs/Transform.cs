@@ -84,7 +84,6 @@ namespace UnityEngine
         public static Vector3 operator +(Vector3 a, Vector3 b) => new Vector3(a.n + b.n);
         public static Vector3 operator -(Vector3 a, Vector3 b) => new Vector3(a.n - b.n);
         public static Vector3 operator *(Vector3 a, float d) => new Vector3(a.n * d);
-        public static Vector3 operator *(float d, Vector3 a) => a * d;
 
         public static Vector3 Scale(Vector3 a, Vector3 b) => new Vector3(a.n * b.n);
         public static float Distance(Vector3 a, Vector3 b) => (a - b).magnitude;
