@@ -16,8 +16,14 @@ public abstract class Pomoc : IDisposable
 
     protected Pomoc()
     {
-        Host.Reset();
         Application.persistentDataPath = folder;
+        OdNowa();
+    }
+
+    /// <summary>An empty engine with the example's scenes and prefabs registered.</summary>
+    static void OdNowa()
+    {
+        Host.Reset();
         Sceny.Zarejestruj();
     }
 
@@ -40,8 +46,7 @@ public abstract class Pomoc : IDisposable
     /// <summary>Loads "glowna" afresh, after writing a save with those levels open when asked.</summary>
     protected void Glowna(int? poziomyOtwarte = null, bool muzaJest = true)
     {
-        Host.Reset();
-        Sceny.Zarejestruj();
+        OdNowa();
         if (poziomyOtwarte != null)
             using (var plik = File.Create(Path.Combine(folder, "pS16.xml")))
                 new XmlSerializer(typeof(SaveData)).Serialize(plik, new SaveData
