@@ -86,21 +86,22 @@ namespace UnityEngine
             contacts.RemoveAll(c => c.a == a && c.b == b || c.a == b && c.b == a);
 
         /// <summary>
-        /// Runs one frame: contacts, then the button press (only if the button is shown and
-        /// interactable), then Start and Update, then the coroutines that are due, then a scene that
-        /// a script asked for. Returns whether the button was pressed.
+        /// Runs one frame: Start on the scripts not yet started, then contacts, then the button press
+        /// (only if the button is shown and interactable), then Update, then the coroutines that are
+        /// due, then a scene that a script asked for. Returns whether the button was pressed.
         /// </summary>
         public static bool Frame(Button press = null)
         {
             time += FrameTime * Time.timeScale;
+            var scripts = objects.SelectMany(o => o.components).OfType<MonoBehaviour>().ToList();
+            foreach (var mb in scripts.Where(m => !m.started))
+                if (Runs(mb)) { mb.started = true; Send(mb, "Start"); }
+
             if (Time.timeScale > 0) Physics();
 
             var pressed = press != null && !press.destroyed && press.interactable && press.gameObject.activeInHierarchy;
             if (pressed) Run(() => press.onClick.Invoke(), press.gameObject.name + " onClick");
 
-            var scripts = objects.SelectMany(o => o.components).OfType<MonoBehaviour>().ToList();
-            foreach (var mb in scripts.Where(m => !m.started))
-                if (Runs(mb)) { mb.started = true; Send(mb, "Start"); }
             foreach (var mb in scripts)
                 if (mb.started && Runs(mb)) Send(mb, "Update");
 

@@ -44,10 +44,12 @@ public class GraTesty : Pomoc
     public void MainMenu_OpensTheSavedLevelsAndPlaysMusicOrShowsItOff()
     {
         Glowna(poziomyOtwarte: 3);
+        Assert.True(Tap("level3"));
         Assert.Equal(new[] { true, true, false }, new[] { "level2", "level3", "level4" }.Select(n => Program.Przycisk(n).interactable));
         Assert.True(S<AudioSource>("dekoracje").isPlaying);
 
         Glowna(poziomyOtwarte: 1, muzaJest: false);
+        Host.Frame();
         Assert.False(S<AudioSource>("dekoracje").isPlaying);
         Assert.Equal(Color.red, Tekst("muzaTxt").color);
     }
@@ -392,10 +394,10 @@ public class GraTesty : Pomoc
         Glowna();
         Transform baza = O("baza").transform, kamera = O("kamMenu").transform;
         Host.Run(1);
-        Assert.Equal(5.5, baza.rotation.eulerAngles.y, 0.01);
-        Assert.Equal(2.1, kamera.rotation.eulerAngles.y, 0.01);
+        Assert.Equal(5, baza.rotation.eulerAngles.y, 0.01);
+        Assert.Equal(2, kamera.rotation.eulerAngles.y, 0.01);
         Host.SetField(S<bazaSkrypt>("baza"), "kierunek", false);
         Host.Run(2);
-        Assert.Equal(355.5, baza.rotation.eulerAngles.y, 0.01);
+        Assert.Equal(355, baza.rotation.eulerAngles.y, 0.01);
     }
 }

@@ -55,7 +55,6 @@ public abstract class Pomoc : IDisposable
                     rekord1 = 10000000, rekord2 = 10000000, rekord3 = 10000000, rekord4 = 10000000,
                 });
         Host.LoadScene("glowna");
-        Host.Frame();
     }
 
     /// <summary>The level chosen and started: the ship's panel is shown, before launch.</summary>
