@@ -11,9 +11,15 @@ public class stacjaSkrypt : MonoBehaviour
     [SerializeField]
     private GameObject[] hala;
 
-    private bool skonczony1 = false;
-    private bool skonczony2 = false;
+    private static bool skonczony1 = false;
+    private static bool skonczony2 = false;
     private bool przelaczaStatek = false;
+
+    private void Awake()
+    {
+        skonczony1 = false;
+        skonczony2 = false;
+    }
 
 
     public void WlaczStacje(bool wlaczona)

@@ -100,10 +100,14 @@ public class ZasadyTesty : Pomoc
         NaStarcie();
         Zapis.stacjaWrog1 = 9;
         Touch("wrog1", "stacja9");
+        Touch("wrog1", "stacja1");
+        Assert.Equal((1, 2), (Zapis.stacjaWrog1, Zapis.miejsce));
         Stacje(1, 9);
         Assert.StartsWith("2nd\nTIME: ", Tekst("scoreKoniecTxt").text);
 
         NaStarcie();
+        Touch("wrog1", "stacja1");
+        Assert.Equal(2, Zapis.stacjaWrog1);
         (Zapis.stacjaWrog1, Zapis.stacjaWrog2) = (9, 9);
         Touch("wrog1", "stacja9");
         Touch("wrog2", "stacja9");
