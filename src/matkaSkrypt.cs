@@ -498,7 +498,7 @@ public class matkaSkrypt : MonoBehaviour {
 		}
 	}
 	private IEnumerator PoczatekKoniecSleepRutyna () {
-		yield return new WaitForSeconds (60);
+		yield return new WaitForSecondsRealtime (60);
 		Screen.sleepTimeout = SleepTimeout.SystemSetting;
 	}
 	public void WiecejGier()

@@ -9,7 +9,7 @@ namespace UnityEngine
 {
     public static class Time
     {
-        /// <summary>0 holds every WaitForSeconds and the physics.</summary>
+        /// <summary>0 holds every WaitForSeconds but WaitForSecondsRealtime, and the physics.</summary>
         public static float timeScale { get; set; } = 1;
     }
 

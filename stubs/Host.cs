@@ -18,7 +18,7 @@ namespace UnityEngine
         internal static readonly List<Coroutine> coroutines = new List<Coroutine>();
         internal static readonly Dictionary<string, Object> resources = new Dictionary<string, Object>();
         internal static string sceneToLoad;
-        internal static double time;
+        internal static double time, realtime;
         static readonly Dictionary<string, Action> scenes = new Dictionary<string, Action>();
         static readonly List<Contact> contacts = new List<Contact>();
         static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
@@ -41,7 +41,7 @@ namespace UnityEngine
             scenes.Clear();
             resources.Clear();
             sceneToLoad = null;
-            time = 0;
+            time = realtime = 0;
             Time.timeScale = 1;
             Input.acceleration = default;
             Input.keys.Clear();
@@ -93,6 +93,7 @@ namespace UnityEngine
         public static bool Frame(Button press = null)
         {
             time += FrameTime * Time.timeScale;
+            realtime += FrameTime;
             var scripts = objects.SelectMany(o => o.components).OfType<MonoBehaviour>().ToList();
             foreach (var mb in scripts.Where(m => !m.started))
                 if (Runs(mb)) { mb.started = true; Send(mb, "Start"); }
@@ -106,7 +107,7 @@ namespace UnityEngine
                 if (mb.started && Runs(mb)) Send(mb, "Update");
 
             foreach (var c in coroutines.ToList())
-                if (coroutines.Contains(c) && c.due <= time + 1e-4) Step(c);
+                if (coroutines.Contains(c) && c.due <= (c.realtime ? realtime : time) + 1e-4) Step(c);
 
             if (sceneToLoad != null)
             {
@@ -176,7 +177,11 @@ namespace UnityEngine
             var more = false;
             Run(() => more = c.routine.MoveNext(), $"{c.owner.GetType().Name}.{c.methodName}");
             if (!more) coroutines.Remove(c);
-            else c.due = time + (c.routine.Current is WaitForSeconds w ? w.seconds : 0);
+            else
+            {
+                c.realtime = c.routine.Current is WaitForSecondsRealtime;
+                c.due = (c.realtime ? realtime : time) + (c.routine.Current is WaitForSeconds w ? w.seconds : 0);
+            }
         }
 
         /// <summary>As Unity does, an exception in a script is printed and the frame goes on.</summary>

@@ -159,12 +159,19 @@ namespace UnityEngine
         public WaitForSeconds(float seconds) { this.seconds = seconds; }
     }
 
+    /// <summary>Counts real time, so it runs on while Time.timeScale is 0.</summary>
+    public class WaitForSecondsRealtime : WaitForSeconds
+    {
+        public WaitForSecondsRealtime(float seconds) : base(seconds) { }
+    }
+
     public class Coroutine : YieldInstruction
     {
         internal MonoBehaviour owner;
         internal string methodName;
         internal IEnumerator routine;
         internal double due;
+        internal bool realtime;
     }
 
     [AttributeUsage(AttributeTargets.Field)]
