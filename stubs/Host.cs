@@ -107,7 +107,7 @@ namespace UnityEngine
                 if (mb.started && Runs(mb)) Send(mb, "Update");
 
             foreach (var c in coroutines.ToList())
-                if (coroutines.Contains(c) && c.due <= (c.realtime ? realtime : time) + 1e-4) Step(c);
+                if (coroutines.Contains(c) && c.due <= Now(c) + 1e-4) Step(c);
 
             if (sceneToLoad != null)
             {
@@ -177,12 +177,11 @@ namespace UnityEngine
             var more = false;
             Run(() => more = c.routine.MoveNext(), $"{c.owner.GetType().Name}.{c.methodName}");
             if (!more) coroutines.Remove(c);
-            else
-            {
-                c.realtime = c.routine.Current is WaitForSecondsRealtime;
-                c.due = (c.realtime ? realtime : time) + (c.routine.Current is WaitForSeconds w ? w.seconds : 0);
-            }
+            else c.due = Now(c) + (c.routine.Current is WaitForSeconds w ? w.seconds : 0);
         }
+
+        /// <summary>The clock that the coroutine's wait counts on: real time for WaitForSecondsRealtime.</summary>
+        static double Now(Coroutine c) => c.routine.Current is WaitForSecondsRealtime ? realtime : time;
 
         /// <summary>As Unity does, an exception in a script is printed and the frame goes on.</summary>
         static void Run(Action action, string where)

@@ -171,7 +171,6 @@ namespace UnityEngine
         internal string methodName;
         internal IEnumerator routine;
         internal double due;
-        internal bool realtime;
     }
 
     [AttributeUsage(AttributeTargets.Field)]
