@@ -70,17 +70,17 @@ public class ZapisGry : MonoBehaviour
 		XmlSerializer serializer = new XmlSerializer (typeof(SaveData));
 
 		FileStream stream = new FileStream (Application.persistentDataPath + "/pS16.xml", FileMode.Create);
-		SaveData monsterCollection = new SaveData ();
+		SaveData dane = new SaveData ();
 
-		monsterCollection.muzaJest = this.muzaJest;
-		monsterCollection.dzwiekJest = this.dzwiekJest;
-		monsterCollection.rekord1 = this.rekord1;
-		monsterCollection.rekord2 = this.rekord2;
-		monsterCollection.rekord3 = this.rekord3;
-		monsterCollection.rekord4 = this.rekord4;
-		monsterCollection.poziomyOtwarte = this.poziomyOtwarte;
+		dane.muzaJest = this.muzaJest;
+		dane.dzwiekJest = this.dzwiekJest;
+		dane.rekord1 = this.rekord1;
+		dane.rekord2 = this.rekord2;
+		dane.rekord3 = this.rekord3;
+		dane.rekord4 = this.rekord4;
+		dane.poziomyOtwarte = this.poziomyOtwarte;
 
-		serializer.Serialize (stream, monsterCollection);
+		serializer.Serialize (stream, dane);
 		stream.Close ();
 	}
 
@@ -93,16 +93,16 @@ public class ZapisGry : MonoBehaviour
 			XmlReaderSettings settings = new XmlReaderSettings ();
 			settings.XmlResolver = null;
 			XmlReader reader = XmlReader.Create (stream, settings);
-			SaveData monsterCollection = serializer.Deserialize (reader) as SaveData;
+			SaveData dane = serializer.Deserialize (reader) as SaveData;
 			reader.Close ();
 			stream.Close ();
-			muzaJest = monsterCollection.muzaJest;
-			dzwiekJest = monsterCollection.dzwiekJest;
-			rekord1 = monsterCollection.rekord1;
-			rekord2 = monsterCollection.rekord2;
-			rekord3 = monsterCollection.rekord3;
-			rekord4 = monsterCollection.rekord4;
-			poziomyOtwarte = monsterCollection.poziomyOtwarte;
+			muzaJest = dane.muzaJest;
+			dzwiekJest = dane.dzwiekJest;
+			rekord1 = dane.rekord1;
+			rekord2 = dane.rekord2;
+			rekord3 = dane.rekord3;
+			rekord4 = dane.rekord4;
+			poziomyOtwarte = dane.poziomyOtwarte;
 		}
 	}
 
