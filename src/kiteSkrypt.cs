@@ -62,7 +62,7 @@ public class kiteSkrypt : MonoBehaviour {
 	void OnTriggerEnter (Collider other) {
 		if (other.gameObject.tag != "statek" && other.gameObject.tag != "kite") {
 			if (other.gameObject.tag == "Untagged" || other.gameObject.tag.Length > 2) {
-				GameObject wybuchNowy = Instantiate (wybuchStatek, transform.position, transform.rotation) as GameObject;
+				Instantiate (wybuchStatek, transform.position, transform.rotation);
 				Destroy (gameObject);
 			}
 		}
