@@ -1,7 +1,6 @@
 // Stand-in for Unity's components and static services (UnityEngine): plain objects that keep their
 // state, and services that read what the host set. Only the members the game's scripts call.
 using System;
-using System.Collections.Generic;
 using System.Globalization;
 using UnityEngine.SocialPlatforms;
 
@@ -15,19 +14,12 @@ namespace UnityEngine
 
     public static class Input
     {
-        internal static readonly HashSet<string> keys = new HashSet<string>();
-
         /// <summary>The phone's tilt, as the host set it.</summary>
         public static Vector3 acceleration { get; set; }
         public static Gyroscope gyro { get; } = new Gyroscope();
 
-        /// <summary>Whether the host holds that key down.</summary>
-        public static bool GetKey(string name) => keys.Contains(name);
-
-        public static void SetKey(string name, bool down)
-        {
-            if (down) keys.Add(name); else keys.Remove(name);
-        }
+        /// <summary>The phone has no keys, so none is ever held down.</summary>
+        public static bool GetKey(string name) => false;
     }
 
     public class Gyroscope

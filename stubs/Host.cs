@@ -1,6 +1,6 @@
 // Stand-in for Unity's player loop and scene loading: the host's side of the engine stand-in.
 // The program that hosts the scripts registers scenes and resources, sets serialized fields, and
-// runs frames in Unity's order, delivering contacts, button presses, tilt and keys.
+// runs frames in Unity's order, delivering contacts, button presses and tilt.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -44,7 +44,6 @@ namespace UnityEngine
             time = realtime = 0;
             Time.timeScale = 1;
             Input.acceleration = default;
-            Input.keys.Clear();
             Social.Active = null;
         }
 
